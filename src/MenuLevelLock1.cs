@@ -77,7 +77,7 @@ public class MenuLevelLock1 : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		Main();
 	}
 	
 	// Update is called once per frame
@@ -304,8 +304,7 @@ public class MenuLevelLock1 : MonoBehaviour {
     }
 
 /// <summary>
-/// Main is not a Unity message, so the saved progress and scores reach these fields only if
-/// something calls it. Otherwise the Inspector values stay.
+/// Reads the saved progress and scores into these fields; Start calls it.
 /// </summary>
 void Main()
 	{		

@@ -21,7 +21,7 @@ public class UnlockCar : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-	
+		Main();
 		}
 	
 	// Update is called once per frame
@@ -88,8 +88,7 @@ public class UnlockCar : MonoBehaviour {
 		}		
 	}
 	/// <summary>
-	/// Main is not a Unity message, so these fields keep their Inspector values unless something
-	/// calls it.
+	/// Reads the saved progress into these fields; Start calls it.
 	/// </summary>
 	void Main()
 	{
